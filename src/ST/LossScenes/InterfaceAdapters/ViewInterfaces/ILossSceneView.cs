@@ -1,6 +1,7 @@
 using System;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
+using ST.LossScenes.ApplicationBusinessRules;
 using ST.LossScenes.InterfaceAdapters.ViewModels;
 
 namespace ST.LossScenes.InterfaceAdapters.ViewInterfaces {
@@ -23,6 +24,14 @@ namespace ST.LossScenes.InterfaceAdapters.ViewInterfaces {
 			// Rethrows a native exception from Complete as a managed one; there is no return value
 			// to check.
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		}
+
+		/// <summary>
+		/// Managed only: the native contract has no such method. Makes the resume of a save record
+		/// from its three flags.
+		/// </summary>
+		public virtual LossSceneResume CreateLossSceneResume(LossSceneSaveViewModel data) {
+			return new LossSceneResume(data.HasBeenWatchedTillTheEnd, data.HasBeenPlayed, data.IsReleased);
 		}
 
 		static ILossSceneView() {

@@ -60,6 +60,20 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 		Il2CppException.RaiseExceptionIfNecessary(intPtr);
 	}
 
+	[CallerCount(0)]
+	public unsafe LossSceneSaveViewModel(string uniqueKey, bool hasBeenWatchedTillTheEnd, bool hasBeenPlayed, bool isReleased) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<LossSceneSaveViewModel>.NativeClassPtr))
+	{
+		// Four argument slots: the native string's pointer, then the address of each bool.
+		IntPtr* ptr = stackalloc IntPtr[4];
+		*ptr = IL2CPP.ManagedStringToIl2Cpp(uniqueKey);
+		ptr[1] = (IntPtr)(&hasBeenWatchedTillTheEnd);
+		ptr[2] = (IntPtr)(&hasBeenPlayed);
+		ptr[3] = (IntPtr)(&isReleased);
+		IntPtr intPtr = default(IntPtr);
+		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(LossSceneSaveViewModel.NativeMethodInfoPtr__ctor_Public_Void_String_Boolean_Boolean_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+	}
+
 	/// <summary>
 	/// Wraps an existing native object without allocating or running any constructor. The
 	/// parameterless constructor also passes through here.

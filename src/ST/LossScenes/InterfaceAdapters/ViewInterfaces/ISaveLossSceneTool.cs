@@ -2,7 +2,7 @@ using System;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
-namespace MELRERO.LossScenes.InterfaceAdapters.ViewInterfaces;
+namespace ST.LossScenes.InterfaceAdapters.ViewInterfaces;
 
 public class ISaveLossSceneTool : Il2CppObjectBase
 {
@@ -11,7 +11,7 @@ public class ISaveLossSceneTool : Il2CppObjectBase
     private static readonly IntPtr NativeMethodInfoPtr_Save_Public_Abstract_Virtual_New_Void_List_1_LossSceneSaveViewModel_0;
 
     [CallerCount(0)]
-    public virtual unsafe Il2CppSystem.Collections.Generic.List<MELRERO.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel> LoadSavedLossScene()
+    public virtual unsafe Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel> LoadSavedLossScene()
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         nint res = default;
@@ -22,13 +22,13 @@ public class ISaveLossSceneTool : Il2CppObjectBase
         // Must run before reading num: a native exception leaves the return value meaningless.
         Il2CppException.RaiseExceptionIfNecessary(res);
         nint intPtr2 = num;
-        Il2CppSystem.Collections.Generic.List<MELRERO.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel> result;
+        Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel> result;
         // A null native list maps to null rather than an empty wrapper, so callers must check for
         // null.
         if (num != 0)
         {
             nint value = intPtr2;
-            result = new Il2CppSystem.Collections.Generic.List<MELRERO.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel>(value);
+            result = new Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel>(value);
         }
         else
         {
@@ -38,7 +38,7 @@ public class ISaveLossSceneTool : Il2CppObjectBase
     }
 
     [CallerCount(0)]
-    public virtual unsafe void Save(Il2CppSystem.Collections.Generic.List<MELRERO.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel> lossSceneSaveViewModels)
+    public virtual unsafe void Save(Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel> lossSceneSaveViewModels)
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         nint res = default;
@@ -54,7 +54,7 @@ public class ISaveLossSceneTool : Il2CppObjectBase
     {
         // The class and both method pointers must be resolved here, before any instance call uses
         // them.
-        Il2CppClassPointerStore<ISaveLossSceneTool>.NativeClassPtr = IL2CPP.GetIl2CppClass("MELRERO.LossScenes.InterfaceAdapter.dll", "MELRERO.LossScenes.InterfaceAdapters.ViewInterfaces", "ISaveLossSceneTool");
+        Il2CppClassPointerStore<ISaveLossSceneTool>.NativeClassPtr = IL2CPP.GetIl2CppClass("ST.LossScenes.InterfaceAdapter.dll", "ST.LossScenes.InterfaceAdapters.ViewInterfaces", "ISaveLossSceneTool");
         // Methods are looked up by metadata token, so these numbers must match the loaded
         // assembly.
         NativeMethodInfoPtr_LoadSavedLossScene_Public_Abstract_Virtual_New_List_1_LossSceneSaveViewModel_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<ISaveLossSceneTool>.NativeClassPtr, 100663333);

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using ST.LossScenes.InterfaceAdapters.ViewModels;
+
+namespace ST.LossScenes.ApplicationBusinessRules.GatewayInterfaces
+{
+    public interface ILossSceneSaver
+    {
+        IEnumerable<LossSceneSaveViewModel> GetSavedData();
+    }
+}

@@ -1,0 +1,7 @@
+namespace ST.LossScenes.ApplicationBusinessRules
+{
+    public enum LossSceneDirection
+    {
+        Forward
+    }
+}

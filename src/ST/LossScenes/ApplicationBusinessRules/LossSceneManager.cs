@@ -1,0 +1,6 @@
+namespace ST.LossScenes.ApplicationBusinessRules
+{
+    public class LossSceneManager
+    {
+    }
+}
