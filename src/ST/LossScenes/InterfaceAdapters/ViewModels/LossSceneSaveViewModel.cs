@@ -3,8 +3,8 @@
  * and three flags directly in the native object's memory. The static constructor resolves the
  * native class once and caches handles to its fields and constructors. Each property then adds a
  * field's runtime offset to the object's address on every access. Instances either wrap an
- * existing native pointer or come from the parameterless constructor, which allocates a new native
- * object and runs its native constructor.
+ * existing native pointer or come from the parameterless constructor or the one of a key and three
+ * flags, which allocate a new native object and run its native constructor.
  */
 using System;
 using Il2CppInterop.Runtime;
@@ -76,7 +76,7 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 
 	/// <summary>
 	/// Wraps an existing native object without allocating or running any constructor. The
-	/// parameterless constructor also passes through here.
+	/// allocating constructors also pass through here.
 	/// </summary>
 	public LossSceneSaveViewModel(IntPtr pointer) : base(pointer)
 	{
