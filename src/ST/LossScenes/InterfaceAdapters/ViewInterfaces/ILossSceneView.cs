@@ -20,7 +20,7 @@ namespace ST.LossScenes.InterfaceAdapters.ViewInterfaces {
 			*ptr = IL2CPP.Il2CppObjectBaseToPtr(viewModel);
 			// A null viewModel is passed as a zero pointer, not rejected here; any handling of it
 			// is up to the native implementation.
-			IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), ILossSceneView.NativeMethodInfoPtr_Complete_Public_Abstract_Virtual_New_Void_LossSceneViewModel_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), ILossSceneView.NativeMethodInfoPtr_Complete_Public_Abstract_Virtual_New_Void_LossSceneViewModel_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
 			// Rethrows a native exception from Complete as a managed one; there is no return value
 			// to check.
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);

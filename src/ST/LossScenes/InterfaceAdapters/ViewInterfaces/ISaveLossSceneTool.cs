@@ -15,20 +15,17 @@ public class ISaveLossSceneTool : Il2CppObjectBase
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         nint res = default;
-        nint* intPtr = null;
         // The method is resolved against the runtime type of this object, so the call reaches the
         // implementing class, not the abstract slot; no arguments are passed.
-        nint num = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_LoadSavedLossScene_Public_Abstract_Virtual_New_List_1_LossSceneSaveViewModel_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref res);
+        nint num = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_LoadSavedLossScene_Public_Abstract_Virtual_New_List_1_LossSceneSaveViewModel_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref res);
         // Must run before reading num: a native exception leaves the return value meaningless.
         Il2CppException.RaiseExceptionIfNecessary(res);
-        nint intPtr2 = num;
         Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel> result;
         // A null native list maps to null rather than an empty wrapper, so callers must check for
         // null.
         if (num != 0)
         {
-            nint value = intPtr2;
-            result = new Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel>(value);
+            result = new Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel>(num);
         }
         else
         {

@@ -50,11 +50,10 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 	public unsafe LossSceneSaveViewModel() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<LossSceneSaveViewModel>.NativeClassPtr))
 	{
 		IntPtr intPtr = default(IntPtr);
-		void** ptr = null;
 		// Runs the native parameterless constructor on the object allocated in the base call. It
 		// takes no arguments, so the argument pointer is null, and any native exception comes back
 		// through intPtr.
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(LossSceneSaveViewModel.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref intPtr);
+		IL2CPP.il2cpp_runtime_invoke(LossSceneSaveViewModel.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 		// Turns a non-zero exception pointer into a thrown managed exception, so a failed native
 		// constructor doesn't return quietly.
 		Il2CppException.RaiseExceptionIfNecessary(intPtr);
@@ -70,7 +69,7 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 		ptr[2] = (IntPtr)(&hasBeenPlayed);
 		ptr[3] = (IntPtr)(&isReleased);
 		IntPtr intPtr = default(IntPtr);
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(LossSceneSaveViewModel.NativeMethodInfoPtr__ctor_Public_Void_String_Boolean_Boolean_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+		IL2CPP.il2cpp_runtime_invoke(LossSceneSaveViewModel.NativeMethodInfoPtr__ctor_Public_Void_String_Boolean_Boolean_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
 		Il2CppException.RaiseExceptionIfNecessary(intPtr);
 	}
 
@@ -86,8 +85,8 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr value = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_UniqueKey));
-			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)((void*)value));
+			IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_UniqueKey));
+			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)value);
 		}
 		set
 		{
@@ -95,7 +94,7 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 			// The new string goes through the garbage collector's write barrier because the field
 			// holds a managed reference. The bool setters below store a single byte directly and
 			// need no barrier.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_UniqueKey)), IL2CPP.ManagedStringToIl2Cpp(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_UniqueKey)), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -103,14 +102,14 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr value = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenWatchedTillTheEnd));
+			IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenWatchedTillTheEnd));
 			// Reads the byte at the field's offset straight from native memory, so changes made by
 			// game code show up at once.
-			return *(bool*)((void*)value);
+			return *(bool*)value;
 		}
 		set
 		{
-			*(bool*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenWatchedTillTheEnd)) = value;
+			*(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenWatchedTillTheEnd)) = value;
 		}
 	}
 
@@ -118,12 +117,12 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr value = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenPlayed));
-			return *(bool*)((void*)value);
+			IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenPlayed));
+			return *(bool*)value;
 		}
 		set
 		{
-			*(bool*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenPlayed)) = value;
+			*(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenPlayed)) = value;
 		}
 	}
 
@@ -131,12 +130,12 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr value = (IntPtr)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_IsReleased));
-			return *(bool*)((void*)value);
+			IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_IsReleased));
+			return *(bool*)value;
 		}
 		set
 		{
-			*(bool*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_IsReleased)) = value;
+			*(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_IsReleased)) = value;
 		}
 	}
 }

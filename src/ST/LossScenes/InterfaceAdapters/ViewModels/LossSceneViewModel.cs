@@ -18,25 +18,23 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				IntPtr intPtr = IntPtr.Zero;
-				IntPtr* args = null;
 				// Calls the native getter rather than reading the backing field, so any logic in
 				// the native getter still runs; a native exception comes back through intPtr
 				// instead of being thrown.
-				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_SceneNames_Public_get_List_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref intPtr);
+				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_SceneNames_Public_get_List_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 				// Must run before the result is used: when the native call faults, ptr is not a
 				// valid object.
 				Il2CppException.RaiseExceptionIfNecessary(intPtr);
-				IntPtr intPtr2 = ptr;
 				Il2CppSystem.Collections.Generic.List<string> result;
 				// A null native list maps to a null managed reference instead of a wrapper around
 				// a zero pointer.
-				if (intPtr2 == IntPtr.Zero)
+				if (ptr == IntPtr.Zero)
 				{
 					result = null;
 				}
 				else
 				{
-					result = new Il2CppSystem.Collections.Generic.List<string>(intPtr2);
+					result = new Il2CppSystem.Collections.Generic.List<string>(ptr);
 				}
 				return result;
 			}
@@ -50,8 +48,7 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				IntPtr intPtr = IntPtr.Zero;
-				IntPtr* args = null;
-				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_UsePrefab_Public_get_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref intPtr);
+				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_UsePrefab_Public_get_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 				Il2CppException.RaiseExceptionIfNecessary(intPtr);
 				// The native call returns a boxed bool, so the value is read out of the box; ptr
 				// must not be zero here.
@@ -67,20 +64,18 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				IntPtr intPtr = IntPtr.Zero;
-				IntPtr* args = null;
-				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_Prefab_Public_get_GameObject_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref intPtr);
+				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_Prefab_Public_get_GameObject_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 				Il2CppException.RaiseExceptionIfNecessary(intPtr);
-				IntPtr intPtr2 = ptr;
 				GameObject result;
 				// A null native prefab comes back as null, which callers must expect even when
 				// UsePrefab is true.
-				if (intPtr2 == IntPtr.Zero)
+				if (ptr == IntPtr.Zero)
 				{
 					result = null;
 				}
 				else
 				{
-					result = new GameObject(intPtr2);
+					result = new GameObject(ptr);
 				}
 				return result;
 			}
@@ -93,12 +88,11 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				IntPtr intPtr = IntPtr.Zero;
-				IntPtr* args = null;
-				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_Position_Public_get_Vector3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref intPtr);
+				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_Position_Public_get_Vector3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 				Il2CppException.RaiseExceptionIfNecessary(intPtr);
 				// Vector3 also comes back boxed and is copied out as three floats; the copy does
 				// not track later native changes.
-				return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(ptr);
+				return *(Vector3*)IL2CPP.il2cpp_object_unbox(ptr);
 			}
 		}
 
@@ -138,7 +132,7 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			get
 			{
 				IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__SceneNames_k__BackingField));
-				IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
+				IntPtr intPtr2 = *(IntPtr*)intPtr;
 				Il2CppSystem.Collections.Generic.List<string> result;
 				if (intPtr2 == IntPtr.Zero)
 				{
@@ -166,7 +160,7 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 				IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__UsePrefab_k__BackingField));
 				// Value fields are read and written in place with no barrier, since they hold no
 				// references.
-				return *(bool*)((void*)value);
+				return *(bool*)value;
 			}
 			set
 			{
@@ -179,7 +173,7 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			get
 			{
 				IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__Prefab_k__BackingField));
-				IntPtr intPtr = *(IntPtr*)((void*)value);
+				IntPtr intPtr = *(IntPtr*)value;
 				GameObject result;
 				if (intPtr == IntPtr.Zero)
 				{
@@ -203,7 +197,7 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			get
 			{
 				IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__Position_k__BackingField));
-				return *(Vector3*)((void*)value);
+				return *(Vector3*)value;
 			}
 			set
 			{
