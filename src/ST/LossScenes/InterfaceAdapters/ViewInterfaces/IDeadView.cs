@@ -13,14 +13,14 @@ namespace ST.LossScenes.InterfaceAdapters.ViewInterfaces {
 		[CallerCount(0)]
 		public virtual unsafe UniTask Activate() {
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = IntPtr.Zero;
+			IntPtr exc = IntPtr.Zero;
 			// Resolves the override on the actual native object before invoking, so the
 			// implementing class's Activate runs rather than the abstract slot.
-			IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), IDeadView.NativeMethodInfoPtr_Activate_Public_Abstract_Virtual_New_UniTask_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), IDeadView.NativeMethodInfoPtr_Activate_Public_Abstract_Virtual_New_UniTask_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The returned UniTask wraps the native result pointer; awaiting it follows the native
 			// task.
-			return new UniTask(ptr);
+			return new UniTask(resultPtr);
 		}
 
 		static IDeadView() {

@@ -13,17 +13,17 @@ namespace ST.LossScenes.InterfaceAdapters.ViewInterfaces {
 		[CallerCount(0)]
 		public virtual unsafe void Complete(LossSceneViewModel viewModel) {
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr intPtr = IntPtr.Zero;
+			IntPtr exc = IntPtr.Zero;
 			// One-slot argument array on the stack holds the native pointer of the view model for
 			// the call.
-			IntPtr* ptr = stackalloc IntPtr[1];
-			*ptr = IL2CPP.Il2CppObjectBaseToPtr(viewModel);
+			IntPtr* args = stackalloc IntPtr[1];
+			*args = IL2CPP.Il2CppObjectBaseToPtr(viewModel);
 			// A null viewModel is passed as a zero pointer, not rejected here; any handling of it
 			// is up to the native implementation.
-			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), ILossSceneView.NativeMethodInfoPtr_Complete_Public_Abstract_Virtual_New_Void_LossSceneViewModel_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), ILossSceneView.NativeMethodInfoPtr_Complete_Public_Abstract_Virtual_New_Void_LossSceneViewModel_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
 			// Rethrows a native exception from Complete as a managed one; there is no return value
 			// to check.
-			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
 		/// <summary>

@@ -14,18 +14,18 @@ public class ISaveLossSceneTool : Il2CppObjectBase
     public virtual unsafe Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel> LoadSavedLossScene()
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-        nint res = default;
+        nint exc = default;
         // The method is resolved against the runtime type of this object, so the call reaches the
         // implementing class, not the abstract slot; no arguments are passed.
-        nint num = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_LoadSavedLossScene_Public_Abstract_Virtual_New_List_1_LossSceneSaveViewModel_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref res);
-        // Must run before reading num: a native exception leaves the return value meaningless.
-        Il2CppException.RaiseExceptionIfNecessary(res);
+        nint resultPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_LoadSavedLossScene_Public_Abstract_Virtual_New_List_1_LossSceneSaveViewModel_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+        // Must run before reading resultPtr: a native exception leaves the return value meaningless.
+        Il2CppException.RaiseExceptionIfNecessary(exc);
         Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel> result;
         // A null native list maps to null rather than an empty wrapper, so callers must check for
         // null.
-        if (num != 0)
+        if (resultPtr != 0)
         {
-            result = new Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel>(num);
+            result = new Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel>(resultPtr);
         }
         else
         {
@@ -38,13 +38,13 @@ public class ISaveLossSceneTool : Il2CppObjectBase
     public virtual unsafe void Save(Il2CppSystem.Collections.Generic.List<ST.LossScenes.InterfaceAdapters.ViewModels.LossSceneSaveViewModel> lossSceneSaveViewModels)
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-        nint res = default;
+        nint exc = default;
         // One argument slot holding the list pointer; a null list is passed through as a zero
         // pointer.
-        nint* intPtr = stackalloc nint[1];
-        *intPtr = IL2CPP.Il2CppObjectBaseToPtr(lossSceneSaveViewModels);
-        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Save_Public_Abstract_Virtual_New_Void_List_1_LossSceneSaveViewModel_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref res);
-        Il2CppException.RaiseExceptionIfNecessary(res);
+        nint* args = stackalloc nint[1];
+        *args = IL2CPP.Il2CppObjectBaseToPtr(lossSceneSaveViewModels);
+        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Save_Public_Abstract_Virtual_New_Void_List_1_LossSceneSaveViewModel_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+        Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
     static ISaveLossSceneTool()

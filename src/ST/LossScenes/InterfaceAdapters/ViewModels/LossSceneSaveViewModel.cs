@@ -49,28 +49,28 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 	[CachedScanResults(RefRangeStart = 725, RefRangeEnd = 2589, XrefRangeStart = 725, XrefRangeEnd = 2589, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe LossSceneSaveViewModel() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<LossSceneSaveViewModel>.NativeClassPtr))
 	{
-		IntPtr intPtr = default(IntPtr);
+		IntPtr exc = default(IntPtr);
 		// Runs the native parameterless constructor on the object allocated in the base call. It
 		// takes no arguments, so the argument pointer is null, and any native exception comes back
-		// through intPtr.
-		IL2CPP.il2cpp_runtime_invoke(LossSceneSaveViewModel.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
+		// through exc.
+		IL2CPP.il2cpp_runtime_invoke(LossSceneSaveViewModel.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 		// Turns a non-zero exception pointer into a thrown managed exception, so a failed native
 		// constructor doesn't return quietly.
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
 	public unsafe LossSceneSaveViewModel(string uniqueKey, bool hasBeenWatchedTillTheEnd, bool hasBeenPlayed, bool isReleased) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<LossSceneSaveViewModel>.NativeClassPtr))
 	{
 		// Four argument slots: the native string's pointer, then the address of each bool.
-		IntPtr* ptr = stackalloc IntPtr[4];
-		*ptr = IL2CPP.ManagedStringToIl2Cpp(uniqueKey);
-		ptr[1] = (IntPtr)(&hasBeenWatchedTillTheEnd);
-		ptr[2] = (IntPtr)(&hasBeenPlayed);
-		ptr[3] = (IntPtr)(&isReleased);
-		IntPtr intPtr = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(LossSceneSaveViewModel.NativeMethodInfoPtr__ctor_Public_Void_String_Boolean_Boolean_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr* args = stackalloc IntPtr[4];
+		*args = IL2CPP.ManagedStringToIl2Cpp(uniqueKey);
+		args[1] = (IntPtr)(&hasBeenWatchedTillTheEnd);
+		args[2] = (IntPtr)(&hasBeenPlayed);
+		args[3] = (IntPtr)(&isReleased);
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(LossSceneSaveViewModel.NativeMethodInfoPtr__ctor_Public_Void_String_Boolean_Boolean_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	/// <summary>
@@ -85,16 +85,16 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_UniqueKey));
-			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)value);
+			IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_UniqueKey));
+			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)fieldPtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The new string goes through the garbage collector's write barrier because the field
 			// holds a managed reference. The bool setters below store a single byte directly and
 			// need no barrier.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_UniqueKey)), IL2CPP.ManagedStringToIl2Cpp(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_UniqueKey)), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -102,10 +102,10 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenWatchedTillTheEnd));
+			IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenWatchedTillTheEnd));
 			// Reads the byte at the field's offset straight from native memory, so changes made by
 			// game code show up at once.
-			return *(bool*)value;
+			return *(bool*)fieldPtr;
 		}
 		set
 		{
@@ -117,8 +117,8 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenPlayed));
-			return *(bool*)value;
+			IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_HasBeenPlayed));
+			return *(bool*)fieldPtr;
 		}
 		set
 		{
@@ -130,8 +130,8 @@ public class LossSceneSaveViewModel : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_IsReleased));
-			return *(bool*)value;
+			IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneSaveViewModel.NativeFieldInfoPtr_IsReleased));
+			return *(bool*)fieldPtr;
 		}
 		set
 		{

@@ -17,24 +17,24 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			get
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr = IntPtr.Zero;
+				IntPtr exc = IntPtr.Zero;
 				// Calls the native getter rather than reading the backing field, so any logic in
-				// the native getter still runs; a native exception comes back through intPtr
+				// the native getter still runs; a native exception comes back through exc
 				// instead of being thrown.
-				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_SceneNames_Public_get_List_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-				// Must run before the result is used: when the native call faults, ptr is not a
+				IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_SceneNames_Public_get_List_1_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+				// Must run before the result is used: when the native call faults, resultPtr is not a
 				// valid object.
-				Il2CppException.RaiseExceptionIfNecessary(intPtr);
+				Il2CppException.RaiseExceptionIfNecessary(exc);
 				Il2CppSystem.Collections.Generic.List<string> result;
 				// A null native list maps to a null managed reference instead of a wrapper around
 				// a zero pointer.
-				if (ptr == IntPtr.Zero)
+				if (resultPtr == IntPtr.Zero)
 				{
 					result = null;
 				}
 				else
 				{
-					result = new Il2CppSystem.Collections.Generic.List<string>(ptr);
+					result = new Il2CppSystem.Collections.Generic.List<string>(resultPtr);
 				}
 				return result;
 			}
@@ -47,12 +47,12 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			get
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr = IntPtr.Zero;
-				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_UsePrefab_Public_get_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-				Il2CppException.RaiseExceptionIfNecessary(intPtr);
-				// The native call returns a boxed bool, so the value is read out of the box; ptr
+				IntPtr exc = IntPtr.Zero;
+				IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_UsePrefab_Public_get_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+				Il2CppException.RaiseExceptionIfNecessary(exc);
+				// The native call returns a boxed bool, so the value is read out of the box; resultPtr
 				// must not be zero here.
-				return *(bool*)IL2CPP.il2cpp_object_unbox(ptr);
+				return *(bool*)IL2CPP.il2cpp_object_unbox(resultPtr);
 			}
 		}
 
@@ -63,19 +63,19 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			get
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr = IntPtr.Zero;
-				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_Prefab_Public_get_GameObject_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-				Il2CppException.RaiseExceptionIfNecessary(intPtr);
+				IntPtr exc = IntPtr.Zero;
+				IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_Prefab_Public_get_GameObject_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+				Il2CppException.RaiseExceptionIfNecessary(exc);
 				GameObject result;
 				// A null native prefab comes back as null, which callers must expect even when
 				// UsePrefab is true.
-				if (ptr == IntPtr.Zero)
+				if (resultPtr == IntPtr.Zero)
 				{
 					result = null;
 				}
 				else
 				{
-					result = new GameObject(ptr);
+					result = new GameObject(resultPtr);
 				}
 				return result;
 			}
@@ -87,12 +87,12 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 			get
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IntPtr intPtr = IntPtr.Zero;
-				IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_Position_Public_get_Vector3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-				Il2CppException.RaiseExceptionIfNecessary(intPtr);
+				IntPtr exc = IntPtr.Zero;
+				IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(LossSceneViewModel.NativeMethodInfoPtr_get_Position_Public_get_Vector3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+				Il2CppException.RaiseExceptionIfNecessary(exc);
 				// Vector3 also comes back boxed and is copied out as three floats; the copy does
 				// not track later native changes.
-				return *(Vector3*)IL2CPP.il2cpp_object_unbox(ptr);
+				return *(Vector3*)IL2CPP.il2cpp_object_unbox(resultPtr);
 			}
 		}
 
@@ -131,25 +131,25 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 		{
 			get
 			{
-				IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__SceneNames_k__BackingField));
-				IntPtr intPtr2 = *(IntPtr*)intPtr;
+				IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__SceneNames_k__BackingField));
+				IntPtr resultPtr = *(IntPtr*)fieldPtr;
 				Il2CppSystem.Collections.Generic.List<string> result;
-				if (intPtr2 == IntPtr.Zero)
+				if (resultPtr == IntPtr.Zero)
 				{
 					result = null;
 				}
 				else
 				{
-					result = new Il2CppSystem.Collections.Generic.List<string>(intPtr2);
+					result = new Il2CppSystem.Collections.Generic.List<string>(resultPtr);
 				}
 				return result;
 			}
 			set
 			{
-				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				// Reference writes go through the GC write barrier so the native collector sees
 				// the new reference; a null value stores a zero pointer.
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__SceneNames_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__SceneNames_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -157,10 +157,10 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 		{
 			get
 			{
-				IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__UsePrefab_k__BackingField));
+				IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__UsePrefab_k__BackingField));
 				// Value fields are read and written in place with no barrier, since they hold no
 				// references.
-				return *(bool*)value;
+				return *(bool*)fieldPtr;
 			}
 			set
 			{
@@ -172,23 +172,23 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 		{
 			get
 			{
-				IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__Prefab_k__BackingField));
-				IntPtr intPtr = *(IntPtr*)value;
+				IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__Prefab_k__BackingField));
+				IntPtr resultPtr = *(IntPtr*)fieldPtr;
 				GameObject result;
-				if (intPtr == IntPtr.Zero)
+				if (resultPtr == IntPtr.Zero)
 				{
 					result = null;
 				}
 				else
 				{
-					result = new GameObject(intPtr);
+					result = new GameObject(resultPtr);
 				}
 				return result;
 			}
 			set
 			{
-				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__Prefab_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IntPtr objectPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(objectPtr, (IntPtr)((byte*)objectPtr + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__Prefab_k__BackingField)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -196,8 +196,8 @@ namespace ST.LossScenes.InterfaceAdapters.ViewModels {
 		{
 			get
 			{
-				IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__Position_k__BackingField));
-				return *(Vector3*)value;
+				IntPtr fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(LossSceneViewModel.NativeFieldInfoPtr__Position_k__BackingField));
+				return *(Vector3*)fieldPtr;
 			}
 			set
 			{
